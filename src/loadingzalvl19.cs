@@ -1,0 +1,11 @@
+using UnityEngine;
+
+[System.Serializable]
+public class loadingzalvl19 : MonoBehaviour
+{
+public void OnMouseUp()
+{ 
+// Scene order index from build settings; reordering scenes changes the target.
+Application.LoadLevel(15);
+}
+}
