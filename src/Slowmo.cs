@@ -57,7 +57,7 @@ public void OnMouseUp() {
 /// <summary>
 /// Drains charge while slow and refills at one third the speed otherwise.
 /// </summary>
-public void Main()
+public void Update()
 {
     bool a = true;
     if (currentCharge <= 0)
