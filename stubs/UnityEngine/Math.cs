@@ -98,7 +98,7 @@ namespace UnityEngine
     {
         public const float PI = (float)System.Math.PI;
         public static float Sign(float f) { return f >= 0 ? 1 : -1; }
-        internal static string F(float f) { return f.ToString("0.####", CultureInfo.InvariantCulture); }
+        internal static string F(float f) { return (f == 0 ? 0 : f).ToString("0.####", CultureInfo.InvariantCulture); }
     }
 
     public struct Color
@@ -123,6 +123,7 @@ namespace UnityEngine
     public struct Bounds
     {
         public Vector3 extents;
+        public override string ToString() { return "extents " + extents; }
     }
 
     public static class Random
