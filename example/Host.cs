@@ -75,10 +75,10 @@ public class Host
                 break;
             case "hit":
                 StartAll();
-                GameObject other = Find(w[2]);
-                Send(Find(w[1]), "OnCollisionEnter", new Collision { gameObject = other });
+                GameObject hit = Find(w[1]), other = Find(w[2]);
+                Send(hit, "OnCollisionEnter", new Collision { gameObject = other });
                 Collider2D collider = other.GetComponent<Collider2D>();
-                if (collider != null) Send(Find(w[1]), "OnCollisionEnter2D", new Collision2D { collider = collider });
+                if (collider != null) Send(hit, "OnCollisionEnter2D", new Collision2D { collider = collider });
                 DestroyDue();
                 break;
             case "button":
