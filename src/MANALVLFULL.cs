@@ -49,7 +49,7 @@ void OnCollisionEnter(Collision boom){
 			if(mana>100){
 	 	mana=100;
 	 }
-		if(mana>=90 && mana<100) 	image1.active=true;
+		if(mana>=90 && mana<=100) 	image1.active=true;
 		if(mana>=80 && mana<90) 	image2.active=true;
 		if(mana>=70 && mana<80) 	image3.active=true;
 		if(mana>=60 && mana<70) 	image4.active=true;

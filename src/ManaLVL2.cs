@@ -51,7 +51,7 @@ void OnCollisionEnter(Collision boom){
 			if(mana>100){
 	 	mana=100;
 	 }
-		if(mana>=90 && mana<100) 	image1.active=true;
+		if(mana>=90 && mana<=100) 	image1.active=true;
 		if(mana>=80 && mana<90) 	image2.active=true;
 		if(mana>=70 && mana<80) 	image3.active=true;
 		if(mana>=60 && mana<70) 	image4.active=true;
@@ -62,9 +62,9 @@ void OnCollisionEnter(Collision boom){
 		if(mana>=10 && mana<20) 	image9.active=true;
 	if(mana>=0) 	GameObject1.active=true;
 	if(mana>=20) 	GameObject2.active=true;
-	if(mana>=30) 	GameObject3.active=false;
-	if(mana>=40) 	GameObject4.active=false;
-	if(mana>=50) 	GameObject5.active=false;
+	if(mana>=30) 	GameObject3.active=true;
+	if(mana>=40) 	GameObject4.active=true;
+	if(mana>=50) 	GameObject5.active=true;
 	}
 }
 

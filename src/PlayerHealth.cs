@@ -56,7 +56,8 @@ public class PlayerHealth : MonoBehaviour {
 		// If the player has lost all it's health and the death flag hasn't been set yet...
 		if(currentHealth <= 0 && !isDead)
 		{
-			// ... restart from the first level.
+			// ... set the death flag so this happens only once, and restart from the first level.
+			isDead = true;
 			Application.LoadLevel("Lvl1"); 
 		}
 	}

@@ -16,15 +16,16 @@ public class RuleTests : Scene
             Run("send bar OnMouseUp");
             Assert.Equal(-2, Mana());
             Assert.False(host.Find("GameObject1").active);
-            Run("set bar." + type + ".mana 95\nhit bar pickup");
+            Run("set image1.GameObject.active false\nset bar." + type + ".mana 95\nhit bar pickup");
             Assert.Equal(100, Mana());
+            Assert.True(Get<Image>("image1").active);
         }
     }
 
     [Fact]
     public void EachManaBarSetsItsOwnMarkersOnARefill()
     {
-        var after = new Dictionary<string, string> { { "MANALVLFULL", "TTTT" }, { "Manalvl2", "TTFFF" }, { "Manamother", "TFFFF" } };
+        var after = new Dictionary<string, string> { { "MANALVLFULL", "TTTT" }, { "Manalvl2", "TTTTT" }, { "Manamother", "TTTTF" } };
         foreach (var bar in after)
         {
             ManaBar(bar.Key, 39);
