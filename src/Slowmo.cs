@@ -25,9 +25,8 @@ public void Start()
 
 
 public void OnMouseUp() {
-  bool a = true;
  // Turning on needs at least 30% charge; with maxCharge 3 that is 0.9.
- if(!is_slow && ADD_SLOW_aw == a  && currentCharge >= (maxCharge * 0.3f))
+ if(!is_slow && ADD_SLOW_aw && currentCharge >= (maxCharge * 0.3f))
  {
 
   Time.timeScale = slowTime; //time is slowed down.
@@ -59,7 +58,6 @@ public void OnMouseUp() {
 /// </summary>
 public void Update()
 {
-    bool a = true;
     if (currentCharge <= 0)
     {
         // Empty charge forces normal speed, but fixedDeltaTime is not reset here.
@@ -69,7 +67,7 @@ public void Update()
     
 
 
-    if(is_slow == a )
+    if(is_slow)
     {
     if (currentCharge >= 0)
         {

@@ -22,11 +22,10 @@ public void Start()
      public void OnGUI ()
      
      {
-  bool a = true;        
    // The button only compares camera1, so camera2 is always set to its opposite.
    if(GUI.Button(new Rect(0, 0, 80, 70), btnTexture))
  
-         if (camera1.enabled == a)
+         if (camera1.enabled)
          {
          
          camera1.enabled = false;
