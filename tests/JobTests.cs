@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>One test for each job of shared/jobs.md, in its order.</summary>
+/// <summary>One test for each job that the scripts do.</summary>
 public class JobTests : Scene
 {
     [Fact]

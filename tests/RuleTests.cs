@@ -67,7 +67,7 @@ public class RuleTests : Scene
     }
 
     [Fact]
-    public void SlowMotionNeedsAThirdOfTheChargeWhichRefillsAtAThirdOfTheRate()
+    public void SlowMotionNeeds30PercentChargeWhichRefillsAtAThirdOfTheRate()
     {
         Run(SlowmoScene + "\nsend s OnMouseUp\nrun 10 1");
         float empty = Get<Slowmo>("s").currentCharge;
